@@ -1161,7 +1161,7 @@ namespace QuataTro.Config.IO.Turbine.Lib
 		/// <returns>the added point</returns>
 		public X.IPointBase AddInternalPoint(string pointName, string pointDescription, string pointDataTypeProxy,
 			string ioTypeDir, int byteOffset, int bitOffset,
-			int healthByte, int healthBit, bool antiVote, X.IParameterGroupBase parameterGroupBase, bool advanced)
+			int healthByte, int healthBit, bool antiVote, X.IParameterGroupBase parameterGroupBase = null, bool advanced = false)
 		{
 			return m_ILanModuleBase.AddInternalPoint( pointName, pointDescription, pointDataTypeProxy.ToString(),
 				ioTypeDir.ToString(), byteOffset, bitOffset, 

@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using QuataTro.Config.ProductDef;
 using QuataTro.Config.IO.Turbine.Lib;
-using QuataTro.Config.ProductDef.ExpressionDef;
 
 namespace QuataTro.Config.IO.Turbine.Lib
 {
