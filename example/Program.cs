@@ -4,6 +4,7 @@ using System;
 using System.Collections;
 using System.Linq;
 using System.Reflection;
+using QuataTro.Config;
 using QuataTro.Config.IO.Turbine.Lib;
 using QuataTro.Config.ProductDef;
 
@@ -18,6 +19,14 @@ static class Program
 	{
 		return string.Join(" ", fittings.Screws.Select(s => s.Number + ":" + s.Name))
 			+ string.Concat(fittings.Jumpers.Select(j => " " + j.Name + "=" + j.DefaultValue));
+	}
+
+	static void PrintDiagnostics(string list, IDiagnosticDef[] defs)
+	{
+		foreach (IDiagnosticDef def in defs)
+		{
+			Console.WriteLine(list + " " + def.Index + ": " + def.Message);
+		}
 	}
 
 	static void Main()
@@ -76,6 +85,11 @@ static class Program
 		{
 			Console.WriteLine("diagnostic message " + message.Key + ": " + message.Value);
 		}
+
+		PrintDiagnostics("GetDiagnosticDefs", PVIB_2_2.GetDiagnosticDefs());
+		PrintDiagnostics("LocalDiagnostics", PVIB_2_2.LocalDiagnostics);
+		PrintDiagnostics("CommonDiagnostics", CommonDiagnostics.Diagnostics);
+		Console.WriteLine(module.GetDiagnosticsXML(3, null));
 
 		Console.WriteLine("features: " + string.Join(", ", module.Features));
 		foreach (string recordType in new string[] { "CommonSystem", "UnknownRecord" })

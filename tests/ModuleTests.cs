@@ -69,7 +69,7 @@ public class ModuleTests
 		Assert.Equal(new[] { "port jumper", "point sense" }, both.Calls);
 
 		OldHost oldHost = new OldHost();
-		new HostedLibrary(oldHost).AddPort(2, typeof(int), "P", "Modbus");
+		new TestLibrary(oldHost).AddPort(2, typeof(int), "P", "Modbus");
 		Assert.Equal(2, oldHost.PortNumber);
 	}
 
@@ -88,13 +88,6 @@ public class ModuleTests
 		void IPointBase_1_12.AddSenseDef(ITypedefBase typedef, string defaultValue, string note) { Calls.Add("point sense"); }
 		void IPortBase_1_12.AddJumperDef(string jumperName, ITypedefBase typedef, string defaultValue, string note) { Calls.Add("port jumper"); }
 		void IPortBase_1_12.AddSenseDef(ITypedefBase typedef, string defaultValue, string note) { Calls.Add("port sense"); }
-	}
-
-	class HostedLibrary : LanModuleLibrary
-	{
-		public HostedLibrary(object host) : base(host) { }
-		public override void InitTypedefs() { }
-		public override void InitDiagnosticMessages() { }
 	}
 
 	// A host older than 1_4: only AddPort is reached by the test.
@@ -124,5 +117,18 @@ public class ModuleTests
 		public void AddMonitor(int monitorNumber, IParameterGroupBase parameters) { }
 		public ITerminalBoardBase AddTerminalBoard(string name, string description, string[] hardwareForms, string[] connectors, int version, string groupType, string jackType, int auxPosition) { return null; }
 		public void AddDiagnosticMessage(int diagnosticNumber, string description) { }
+	}
+}
+
+// A library of the tests' own assembly, so that its diagnostics come from the tests' own data.
+class TestLibrary : LanModuleLibrary
+{
+	public TestLibrary(object host) : base(host) { }
+	public override void InitTypedefs() { }
+	public override void InitDiagnosticMessages() { }
+
+	public IDiagnosticDef[] Diagnostics()
+	{
+		return GetDiagnostics_ToArray(GetDiagnosticsXMLOption.CommonNeeded | GetDiagnosticsXMLOption.SpecificNeeded);
 	}
 }
