@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Collections.Specialized;
 using System.Linq;
 using QuataTro.Config.IO.Turbine.Lib;
 using QuataTro.Config.ProductDef;
@@ -71,6 +72,26 @@ public class ModuleTests
 		OldHost oldHost = new OldHost();
 		new TestLibrary(oldHost).AddPort(2, typeof(int), "P", "Modbus");
 		Assert.Equal(2, oldHost.PortNumber);
+	}
+
+	[Fact]
+	public void EditsReachANewHostAndAnOlderHostSaysNo()
+	{
+		LanModuleBase host = new LanModuleBase();
+		PVIB_2_2 module = new PVIB_2_2(host);
+		Assert.True(module.RenameParameter("KPH", "PVIB Module KPH Configuration", "KPH_Type", "KPH_Kind"));
+		HybridDictionary values = module.GetParameters("KPH", "PVIB Module KPH Configuration", "KPH_Kind");
+		Assert.Equal("Slot", values["DefaultValue"]);
+		values["DefaultValue"] = "Pedestal";
+		Assert.True(module.SetParameters(values, "KPH_Kind"));
+		Assert.Equal("Pedestal", host.FindParameter("KPH", "PVIB Module KPH Configuration", "KPH_Kind").DefaultValue);
+		Assert.True(module.RenamePoint("TVBA", false, "GAP13_KPH1", "GAP13_KP1"));
+
+		TestLibrary old = new TestLibrary(new OldHost());
+		Assert.Null(old.GetParameters("KPH", "PVIB Module KPH Configuration", "KPH_Type"));
+		Assert.False(old.SetParameters(values, "KPH_Type"));
+		Assert.False(old.RenamePoint("TVBA", false, "GAP13_KPH1", "GAP13_KP1"));
+		Assert.False(old.RenameParameter("KPH", "PVIB Module KPH Configuration", "KPH_Type", "KPH_Kind"));
 	}
 
 	class OldPoint : IPointBase
