@@ -22,6 +22,7 @@ public class ModuleTests
 		Assert.Equal(new[] { 144, 5, 4 }, new[] { rpm.ByteOffset, rpm.HealthByte, rpm.HealthBit });
 
 		TerminalBoard board = host.TerminalBoards.Single();
+		Assert.Equal(board.Points.Min(p => p.ByteOffset), host.InputHeaderSize);
 		Point gap3 = board.Points.Single(p => p.Name == "GAP3_VIB3");
 		Assert.Equal(new[] { 7, 8, 9 }, gap3.Screws.Select(s => s.Number).OrderBy(n => n));
 		Assert.Equal(new[] { "JP3A=P", "JP3B=PV", "JP3C=PCOM" }, gap3.Jumpers.Select(j => j.Name + "=" + j.DefaultValue));

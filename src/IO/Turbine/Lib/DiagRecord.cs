@@ -47,11 +47,12 @@ namespace QuataTro.Config.IO.Turbine.Lib
 
         public int CompareTo(object obj)
         {
+            // A record is greater than null, and compares only with other records.
+            if (obj == null)
+                return 1;
             DiagRecord compareRec = obj as DiagRecord;
-            // Anything that is not a DiagRecord, including null, compares as greater, so records
-            // sort ahead of it.
             if (compareRec == null)
-                return -1;
+                throw new ArgumentException("Object is not a DiagRecord.", "obj");
 
             return this.MsgId.CompareTo(compareRec.MsgId);
 

@@ -128,9 +128,9 @@ public sealed class PVIB_2_2 : LanModuleLibrary
 		// The I/O map must reach the end of the last mapped point. LM_RPM_C starts at byte 300 and
 		// is a 4-byte REAL, so 300 + 4 = 304. A point added past byte 300 needs this size raised.
 		IoMapSize = 304;
-    // Header and status bytes sit below offset 40, and the first channel value, GAP1_VIB1, starts
-    // at byte 24. Internal points in bytes 0 to 22 share this region with the header.
-    InputHeaderSize = 40;
+    // Header and status bytes sit below offset 24, where the first channel value, GAP1_VIB1,
+    // starts. Internal points in bytes 0 to 22 share this region with the header.
+    InputHeaderSize = 24;
     TickSizeSec = 0;
     TickSizeNsec = 1000000; // 1 msec
     
