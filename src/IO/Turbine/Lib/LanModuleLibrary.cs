@@ -746,7 +746,7 @@ namespace QuataTro.Config.IO.Turbine.Lib
 		public virtual void InitTypedefs()
 		{
 			//Data Types
-			m_DateRevised = AddTypedef("DateRevised","",LanModuleLibrary.TypeProxy.DINT, 0, 2147483647 ); 
+			m_DateRevised = AddTypedef("DateRevised","",LanModuleLibrary.TypeProxy.DINT, 0, int.MaxValue ); 
 
 			m_Comparison = AddTypedef("Comparison","",LanModuleLibrary.TypeProxy.BOOL);
 			m_Comparison.AddTypedefValue("<=",0);
