@@ -591,22 +591,22 @@ namespace QuataTro.Config.IO.Turbine.Lib
 				return null;
 			}
 
-			ArrayList listToSort = new ArrayList();
+			ArrayList recordList = new ArrayList();
 			// All DA alarm nodes are added before any DiagCmd nodes, so in the returned array
 			// alarms always come ahead of commands.
 			XmlNodeList alarmNodes = docEle.SelectNodes("descendant::DA");
 			if (alarmNodes != null)
 			{
-				GetDiagnostics_NodeListToArray(listToSort, alarmNodes);
+				GetDiagnostics_NodeListToArray(recordList, alarmNodes);
 			}
 
 			alarmNodes = docEle.SelectNodes("descendant::DiagCmd");
 			if (alarmNodes != null)
 			{
-				GetDiagnostics_NodeListToArray(listToSort, alarmNodes);
+				GetDiagnostics_NodeListToArray(recordList, alarmNodes);
 			}
 
-			X.IDiagnosticDef [] retList = (X.IDiagnosticDef [])listToSort.ToArray(typeof(X.IDiagnosticDef));
+			X.IDiagnosticDef [] retList = (X.IDiagnosticDef [])recordList.ToArray(typeof(X.IDiagnosticDef));
 			return retList;
 		}
 
@@ -650,16 +650,16 @@ namespace QuataTro.Config.IO.Turbine.Lib
 					continue;
 				}
 
-				int dLongValue = int.MinValue;
+				int msgIdValue = int.MinValue;
 				try
 				{
-					dLongValue = XmlConvert.ToInt32(msgID);
+					msgIdValue = XmlConvert.ToInt32(msgID);
 				}
 				catch
 				{
-					dLongValue = int.MinValue;
+					msgIdValue = int.MinValue;
 				}
-				if (dLongValue == int.MinValue)
+				if (msgIdValue == int.MinValue)
 				{
 					continue;
 				}
@@ -668,7 +668,7 @@ namespace QuataTro.Config.IO.Turbine.Lib
 				// A negative MsgID marks a diagnostic command. Its description becomes the five
 				// attributes joined by '*', with a missing attribute as an empty field, for
 				// example "Cmd*Name*Desc**false".
-				if (dLongValue < 0)
+				if (msgIdValue < 0)
 				{
 					if (!bProcCmds)
 					{
@@ -689,7 +689,7 @@ namespace QuataTro.Config.IO.Turbine.Lib
 					descStr = descFull;
 				}
 
-				DiagRecord dRec = new DiagRecord(dLongValue, descStr);
+				DiagRecord dRec = new DiagRecord(msgIdValue, descStr);
 				retList.Add(dRec);
 			}
 		}
